@@ -17,9 +17,9 @@ namespace CruiserSkin
             string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             ImageConversion.LoadImage(main, File.ReadAllBytes(Path.Combine(path, "CruiserSkin/cruiser.png")));
             ImageConversion.LoadImage(destroyed, File.ReadAllBytes(Path.Combine(path, "CruiserSkin/cruiser_destroyed.png")));
-            CruiserSkin.Patch.Init(base.Logger);
-            new Harmony("CruiserSkin").PatchAll(typeof(CruiserSkin.Patch));
-            base.Logger.LogInfo("CruiserSkin is loaded!");
+            Patch.Init(Logger);
+            new Harmony("CruiserSkin").PatchAll(typeof(Patch));
+            Logger.LogInfo("CruiserSkin is loaded!");
         }
     }
 }
